@@ -150,7 +150,7 @@ namespace SelriRex.Tests
 		}
 
 		[Fact]
-		public void RefuseOutOfStepReply()
+		public async Task RefuseOutOfStepReply()
 		{
 			Task unit = AnswerOutOfStep();
 			using (PB pb = new PB())
@@ -159,7 +159,7 @@ namespace SelriRex.Tests
 				PB.PBException e = Assert.Throws<PB.PBException>(() => pb.fGetvTI());
 				Assert.Equal("received {SFF00000000\\r\\n expected {S01 ...", e.Message);
 			}
-			unit.Wait();
+			await unit;
 		}
 
 		#endregion
@@ -203,7 +203,7 @@ namespace SelriRex.Tests
 		}
 
 		[Fact]
-		public void ErrorTextWithoutQuote()
+		public async Task ErrorTextWithoutQuote()
 		{
 			Task unit = AnswerOutOfStep();
 			using (PB pb = new PB())
@@ -211,7 +211,7 @@ namespace SelriRex.Tests
 				pb.bConnect("127.0.0.1");
 				Assert.Equal("wrong or unknown command sent", pb.sGetErrorMessage(7));
 			}
-			unit.Wait();
+			await unit;
 		}
 
 		[Fact]
