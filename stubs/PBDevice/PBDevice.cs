@@ -132,12 +132,13 @@ namespace SelriRex.Stubs
 		{
 			int iAddress;
 			int iValue;
-			string sValue = sFrame.Length > 4 ? sFrame.Substring(4) : "";
 
-			if (sFrame.Length < 5 || sValue.Length > 8
+			if (sFrame.Length < 5 || sFrame.Length > 12
 				|| !int.TryParse(sFrame.Substring(2, 2), NumberStyles.AllowHexSpecifier, null, out iAddress)
 				|| iAddress >= m_Registers.Length)
 				return "?\r";
+
+			string sValue = sFrame.Substring(4);
 
 			if (int.TryParse(sValue, NumberStyles.AllowHexSpecifier, null, out iValue))
 				m_Registers[iAddress] = iValue;
