@@ -3562,7 +3562,10 @@ namespace SelriRex
 					IPEndPoint remoteEP = new IPEndPoint(ipAddress, 8101);
 					// InterNetwork limits the connection to IPv4. An IPv6 address parses but then
 					// fails in the Socket constructor or in Connect, and that failure becomes the
-					// "unable to connect" exception.
+					// "unable to connect" exception. A socket left from a dropped link or a failed
+					// attempt is closed first.
+					if (m_sock!=null)
+						m_sock.Dispose();
 					m_sock=new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					m_sock.Connect(remoteEP);
 				} 
@@ -3748,10 +3751,10 @@ namespace SelriRex
 			{
 				if (m_sock.Connected)
 				{
-					// The buffer is fixed at 14 bytes and a single Receive call fills it. Unused
-					// bytes stay zero and still count in the decoded string's length.
+					// The buffer is fixed at 14 bytes and is read until the reply's LF has come.
+					// Unused bytes stay zero and still count in the decoded string's length.
 					byte[] buffer = new byte[14];
-					m_sock.Receive(buffer);
+					ReceiveUntil(buffer, '\n');
 					stringResult = Encoding.UTF8.GetString(buffer);
 				}
 				else
@@ -3790,6 +3793,21 @@ namespace SelriRex
 		}
 
 		/// <summary>
+		/// Fills the buffer until the given end character has come, the buffer is full or the link
+		/// is closed, since one reply may arrive in several pieces.
+		/// </summary>
+		private void ReceiveUntil(byte[] buffer, char cEnd)
+		{
+			int iReceived = 0;
+			int iRead = 1;
+			while (iRead > 0 && iReceived < buffer.Length && Array.IndexOf(buffer, (byte)cEnd) == -1)
+			{
+				iRead = m_sock.Receive(buffer, iReceived, buffer.Length-iReceived, SocketFlags.None);
+				iReceived += iRead;
+			}
+		}
+
+		/// <summary>
 		/// Strips a leading "{S" plus a two-hex-digit address from the value text if one is
 		/// present; the pattern only matches at the start of the string, so values sliced after the
 		/// address normally pass through unchanged.
@@ -3808,7 +3826,7 @@ namespace SelriRex
 		/// pair of double quotes. The single digit just before the opening quote picks a category
 		/// prefix: 0 replaces the text with "undefined message", 1..5 prepend a label, and any
 		/// other digit leaves the text as is. When no quote is found, a fixed message is returned
-		/// instead of throwing.
+		/// instead of throwing. The reply is read until its CR has come.
 		/// </summary>
 		private string ReceiveLAIData()
 		{
@@ -3819,7 +3837,7 @@ namespace SelriRex
 				if (m_sock.Connected)
 				{
 					byte[] buffer = new byte[4*210];
-					m_sock.Receive(buffer);
+					ReceiveUntil(buffer, '\r');
 					returnString = Encoding.UTF8.GetString(buffer);
 				}
 				else

@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using SelriRex.Stubs;
 using Xunit;
@@ -31,10 +32,11 @@ namespace SelriRex.Tests
 		}
 
 		/// <summary>
-		/// Stops the stand-in and answers the next request on port 8101 with a reply for address FF,
-		/// which no request names.
+		/// Stops the stand-in and answers the next request on port 8101 with the reply, sent in the
+		/// pieces that '|' marks, with a pause after each piece. The tests that refuse a reply use
+		/// one for address FF, which no request names.
 		/// </summary>
-		private Task AnswerOutOfStep()
+		private Task Answer(string sReply)
 		{
 			m_PB.Dispose();
 			m_Device.Dispose();
@@ -45,7 +47,11 @@ namespace SelriRex.Tests
 				using (Socket client = listener.AcceptSocket())
 				{
 					client.Receive(new byte[64]);
-					client.Send(Encoding.ASCII.GetBytes("{SFF00000000\r\n"));
+					foreach (string sPiece in sReply.Split('|'))
+					{
+						client.Send(Encoding.ASCII.GetBytes(sPiece));
+						Thread.Sleep(100);
+					}
 				}
 				listener.Stop();
 			});
@@ -152,7 +158,7 @@ namespace SelriRex.Tests
 		[Fact]
 		public async Task RefuseOutOfStepReply()
 		{
-			Task unit = AnswerOutOfStep();
+			Task unit = Answer("{SFF00000000\r\n");
 			using (PB pb = new PB())
 			{
 				pb.bConnect("127.0.0.1");
@@ -165,6 +171,18 @@ namespace SelriRex.Tests
 		#endregion
 
 		#region branches and error paths
+
+		[Fact]
+		public async Task ReplyInPieces()
+		{
+			Task unit = Answer("{S01FF|FFCFC7\r\n");
+			using (PB pb = new PB())
+			{
+				pb.bConnect("127.0.0.1");
+				Assert.Equal(-12.345f, pb.fGetvTI(), 3);
+			}
+			await unit;
+		}
 
 		[Fact]
 		public void GetterBeforeConnectThrows()
@@ -205,7 +223,7 @@ namespace SelriRex.Tests
 		[Fact]
 		public async Task ErrorTextWithoutQuote()
 		{
-			Task unit = AnswerOutOfStep();
+			Task unit = Answer("{SFF00000000\r\n");
 			using (PB pb = new PB())
 			{
 				pb.bConnect("127.0.0.1");
