@@ -1528,7 +1528,7 @@ namespace SelriRex
 		public float fGetvTProc()
 		{
 			SendData((int)PBCommandIDs.PB_vTProc,true);
-			return ReceiveData(((int)PBCommandIDs.PB_vTProc))*0.001f;
+			return ReceiveData((int)PBCommandIDs.PB_vTProc)*0.001f;
 		}
 		#endregion
 
@@ -3638,13 +3638,8 @@ namespace SelriRex
 
 			else
 			{
-
-				int intValue;
-				intValue = Convert.ToInt32(value);
-
-				string stringValue;
-				stringValue = intValue.ToString("X4");
-				send(stringAddress,stringValue);
+				hexValue = value.ToString("X4");
+				send(stringAddress,hexValue);
 			}
 		}
 
@@ -3816,8 +3811,7 @@ namespace SelriRex
 		{
 			string pattern = "^{S[0-5][0-9,A-F]";
 
-			string ret = System.Text.RegularExpressions.Regex.Replace(command,pattern,"");
-			return ret;
+			return Regex.Replace(command,pattern,"");
 		}
 
 
