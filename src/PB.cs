@@ -3740,7 +3740,7 @@ namespace SelriRex
 		{
 			string stringAddress;
 			stringAddress = Address.ToString("X2");
-			string stringResult = "" ;
+			string strResponse = "" ;
 
 			if(m_sock!=null)
 			{
@@ -3750,7 +3750,7 @@ namespace SelriRex
 					// Unused bytes stay zero and still count in the decoded string's length.
 					byte[] buffer = new byte[14];
 					ReceiveUntil(buffer, '\n');
-					stringResult = Encoding.UTF8.GetString(buffer);
+					strResponse = Encoding.UTF8.GetString(buffer);
 				}
 				else
 				{
@@ -3763,9 +3763,6 @@ namespace SelriRex
 			{
 				throw new PBException ("unable to receive data, not connected");
 			}
-
-			string strResponse;
-			strResponse = stringResult;
 
 			// does strResponse contain command and address?
 
@@ -3807,11 +3804,11 @@ namespace SelriRex
 		/// present; the pattern only matches at the start of the string, so values sliced after the
 		/// address normally pass through unchanged.
 		/// </summary>
-		private string rex(string command)
+		private string rex(string hexValue)
 		{
 			string pattern = "^{S[0-5][0-9,A-F]";
 
-			return Regex.Replace(command,pattern,"");
+			return Regex.Replace(hexValue,pattern,"");
 		}
 
 
@@ -3846,67 +3843,55 @@ namespace SelriRex
 				throw new PBException ("unable to receive data, not connected");
 			}
 
-			string a;
-			a= returnString;
-
-
 			int start;
 			// The character 0x22 is the double quote that opens the message text.
-			start = a.IndexOf('\x0022');
+			start = returnString.IndexOf('\x0022');
 
 			if (start!=-1)
 			{
-				Char c;
+				Char cCategory;
 				// The category digit sits right before the opening quote. int.Parse throws if that
 				// character is not a digit.
-				c= a[start-1];
+				cCategory= returnString[start-1];
 
-				int c1;
-				c1 = int.Parse(c.ToString());
+				int iCategory;
+				iCategory = int.Parse(cCategory.ToString());
 
 				int end;
-				end= a.IndexOf('\x0022',start+1);
+				end= returnString.IndexOf('\x0022',start+1);
 
 				// With no closing quote the text stays a single space, so case 0 still yields
 				// "undefined message" and other categories yield the label followed by a space.
-				string temp = " "; 
+				string sText = " "; 
 				if (end>start)
 				{
 					int length;
 					length  = end-start-1;
-					temp = a.Substring(start+1,length);
+					sText = returnString.Substring(start+1,length);
 				}
 
-				string x = "";
-
-				switch (c1)
+				switch (iCategory)
 				{
 					case 0:
-						x = "undefined message";
-						temp = x;
+						sText = "undefined message";
 						break;
 					case 1:
-						x = "safety stop: ";
-						temp = x+temp;
+						sText = "safety stop: "+sText;
 						break;
 					case 2:
-						x = "error: ";
-						temp = x+temp;
+						sText = "error: "+sText;
 						break;
 					case 3:
-						x = "temporary error: ";
-						temp = x+temp;
+						sText = "temporary error: "+sText;
 						break;
 					case 4:
-						x = "warning: ";
-						temp = x+temp;
+						sText = "warning: "+sText;
 						break;
 					case 5:
-						x = "information: ";
-						temp = x+temp;
+						sText = "information: "+sText;
 						break;
 				}
-				return temp;
+				return sText;
 			}
 			else
 			{
